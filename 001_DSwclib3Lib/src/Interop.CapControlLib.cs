@@ -57,5 +57,9 @@ namespace DSwclib3Lib {
         [TypeLibFunc(((short)(64)))]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetLagtime([In()] int Prop, out int minLag, out int maxLag, out int meanLag, out int lagCount);
+
+        public virtual extern event _IDVidCapCtrlEvents_DebugLogEventHandler DebugLog;
+
+        public virtual extern event _IDVidCapCtrlEvents_ProgressEventHandler Progress;
     }
 }

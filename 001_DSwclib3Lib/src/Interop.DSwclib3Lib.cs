@@ -43,6 +43,17 @@ namespace DSwclib3Lib
         public virtual extern string DeviceCatClsid([In()] KnownDeviceCat deviceCatEnum);
     }
     
+    /// <summary>
+    /// The CoClass attribute makes "new DVidCapCtrl()" create a DVidCapCtrlClass instance.
+    /// </summary>
+    [TypeLibType((short)2656)]
+    [GuidAttribute("E5579112-6778-4563-A293-251772A42F84")]
+    [ComImport()]
+    [CoClass(typeof(DVidCapCtrlClass))]
+    public interface DVidCapCtrl : IDVidCapCtrl, _IDVidCapCtrlEvents_Event
+    {
+    }
+
     [TypeLibType((short)2656)]
     [GuidAttribute("E5579113-6778-4563-A293-251772A42F84")]
     [ComImport()]
@@ -174,6 +185,19 @@ namespace DSwclib3Lib
 
     [ComVisibleAttribute(false)]
     public delegate void _IDVidCapCtrlEvents_ProgressEventHandler([In] System.Single percent);
+
+    /// <summary>
+    /// The runtime reads ComEventInterface to create the provider when a handler is hooked on the
+    /// control.
+    /// </summary>
+    [ComEventInterface(typeof(_IDVidCapCtrlEvents), typeof(_IDVidCapCtrlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisibleAttribute(false)]
+    public interface _IDVidCapCtrlEvents_Event
+    {
+        event _IDVidCapCtrlEvents_DebugLogEventHandler DebugLog;
+        event _IDVidCapCtrlEvents_ProgressEventHandler Progress;
+    }
 
     // Event source helper class
     [TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -366,6 +390,39 @@ namespace DSwclib3Lib
             }
         }
         
+        event _IDVidCapCtrlEvents_DebugLogEventHandler _IDVidCapCtrlEvents_Event.DebugLog
+        {
+            add { add_DebugLog(value); }
+            remove { remove_DebugLog(value); }
+        }
+
+        event _IDVidCapCtrlEvents_ProgressEventHandler _IDVidCapCtrlEvents_Event.Progress
+        {
+            add { add_Progress(value); }
+            remove { remove_Progress(value); }
+        }
+
+        /// <summary>
+        /// Stands for the finalizer: unadvises every helper still connected and releases the
+        /// connection point, letting no exception escape.
+        /// </summary>
+        public void Finalize()
+        {
+            lock(this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (_IDVidCapCtrlEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject (m_ConnectionPoint);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
         /// <summary>
         /// Implementation of IDisposable
         /// </summary>

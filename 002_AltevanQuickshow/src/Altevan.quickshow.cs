@@ -8,6 +8,17 @@ namespace Altevan.Quickshow
     using System.Runtime.InteropServices.ComTypes;
 
 
+    [ComImport, Guid("315666E1-CD37-433F-8885-D7A4BE72C5EF"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    public interface _IIShowEvents
+    {
+    }
+
+    [ComEventInterface(typeof(_IIShowEvents), typeof(_IIShowEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public interface _IIShowEvents_Event
+    {
+    }
+
+
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class _IIShowEvents_SinkHelper :
@@ -71,6 +82,27 @@ namespace Altevan.Quickshow
             Finalize(); 
             GC.SuppressFinalize( this );
         }
+
+        /// <summary>
+        /// Stands for the finalizer: unadvises every sink helper still connected and releases the
+        /// connection point, letting no exception escape.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (_IIShowEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
     }
 
 
@@ -82,6 +114,11 @@ namespace Altevan.Quickshow
 
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         void GetInterface([In] ref Guid type, [MarshalAs(UnmanagedType.IUnknown)] out object pVal);
+    }
+
+    [ComImport, Guid("293E7D39-076A-4354-8DCD-385AF997E1BD"), CoClass(typeof(IShowClass))]
+    public interface IShow : Altevan.IOGrabberInterfaces.IIOGrabber, _IIShowEvents_Event
+    {
     }
 
     /// <summary>
