@@ -54,12 +54,10 @@ namespace Altevan.Quickshow
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
-            Guid mGuid = new Guid("{315666E1-CD37-433F-8885-D7A4BE72C5EF}");
+            Guid guid = typeof(_IIShowEvents).GUID;
             // FindConnectionPoint asks the source object for the event interface by this IID; it
             // must match the events interface the class exposes.
-            m_ConnectionPointContainer.FindConnectionPoint(ref mGuid, out tmp);            
-            m_ConnectionPoint = tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
                         
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }	

@@ -269,13 +269,10 @@ namespace DSwclib3Lib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pPoint;
             // This must be the IID of the _IDVidCapCtrlEvents source interface, or
             // FindConnectionPoint will not locate it.
-            Guid guid = new Guid(new byte[]{0x11,0x91,0x57,0xe5,0x78,0x67,0x63,0x45,0xa2,
-                0x93,0x25,0x17,0x72,0xa4,0x2f,0x84});
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pPoint);
-            m_ConnectionPoint = (IConnectionPoint)pPoint;
+            Guid guid = typeof(_IDVidCapCtrlEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             // A new list is created only here, so the list and the connection point are null or
             // non-null together.
             m_aEventSinkHelpers = new ArrayList();
@@ -294,11 +291,9 @@ namespace DSwclib3Lib
                 // that reconnects from scratch.
                 if (m_ConnectionPoint == null) Init();
                 _IDVidCapCtrlEvents_SinkHelper helper = new _IDVidCapCtrlEvents_SinkHelper ();
-                int cookie;
                 // Advise runs before the delegate is stored. A callback arriving in between finds
                 // a null delegate and is ignored.
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DebugLogDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -349,9 +344,7 @@ namespace DSwclib3Lib
             {
                 if (m_ConnectionPoint == null) Init();
                 _IDVidCapCtrlEvents_SinkHelper helper = new _IDVidCapCtrlEvents_SinkHelper ();
-                int cookie;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ProgressDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
